@@ -14,6 +14,7 @@ public class scene_1 : MonoBehaviour
 	{
 		Camera.main.aspect = 1.5f;
 		DorbeVan.HideAddBanner ();
+		GameManager.Instance.truck_count = 0;
 	}
 
 	// Update is called once per frame

@@ -13,6 +13,7 @@ public class scene_4 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Camera.main.aspect = 1.5f;
+		GameManager.Instance.fill_count = 0;
 	}
 
 	// Update is called once per frame
@@ -66,7 +67,7 @@ public class scene_4 : MonoBehaviour {
 	public void btn_1_pressed()
 	{
 		GameObject.Find("click - button (1)").GetComponent<AudioSource>().Play();
-		GameObject.Find("click - button (1)").GetComponent<AudioSource>().Play();
+		GameObject.Find ("mud falling into the truck (1)").GetComponent<AudioSource>().Play ();
 		GameObject.Find ("Particle System_1").GetComponent<ParticleSystem> ().Play ();
         GameObject.Find("rod_1").GetComponent<Animator>().enabled = true;
         GameObject.Find("on_btn_1").GetComponent<Button>().enabled = false;

@@ -18,6 +18,7 @@ public class scene_6 : MonoBehaviour
     void Start()
     {
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.bottom_center);
+        GameManager.Instance.is_old_position = GameObject.Find("tool_1").transform.position;
         // Fixes the camera aspect ratio at 3:2 whatever the screen shape.
         Camera.main.aspect = 1.5f;
         iTween.ScaleTo(GameObject.Find("shape_1_anim"), iTween.Hash(

@@ -57,8 +57,6 @@ public class scene_7 : MonoBehaviour {
 
 			// This wait lines up the sprite swap with the start of the shake.
 			yield return new WaitForSeconds (2f);
-			// Branches 1 to 8 all copy from the same source object, so they differ only in the
-			// value stored in texture_selected.
 			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			// The rise is delayed 3 s from this point, which is 2 s in, so it starts at 5 s, after
@@ -76,7 +74,7 @@ public class scene_7 : MonoBehaviour {
 			iTween.ShakeRotation (GameObject.Find ("machine"), iTween.Hash ("amount", new Vector3 (5, 5, 5), "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",2));
 
 			yield return new WaitForSeconds (2f);
-			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
+			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (1)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("y", 6.2f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",3));
 
@@ -89,7 +87,7 @@ public class scene_7 : MonoBehaviour {
 			iTween.ShakeRotation (GameObject.Find ("machine"), iTween.Hash ("amount", new Vector3 (5, 5, 5), "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",2));
 
 			yield return new WaitForSeconds (2f);
-			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
+			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (2)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("y", 6.2f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",3));
 
@@ -102,7 +100,7 @@ public class scene_7 : MonoBehaviour {
 			iTween.ShakeRotation (GameObject.Find ("machine"), iTween.Hash ("amount", new Vector3 (5, 5, 5), "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",2));
 
 			yield return new WaitForSeconds (2f);
-			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
+			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (3)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("y", 6.2f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",3));
 
@@ -115,7 +113,7 @@ public class scene_7 : MonoBehaviour {
 			iTween.ShakeRotation (GameObject.Find ("machine"), iTween.Hash ("amount", new Vector3 (5, 5, 5), "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",2));
 
 			yield return new WaitForSeconds (2f);
-			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
+			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (4)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("y", 6.2f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",3));
 
@@ -128,7 +126,7 @@ public class scene_7 : MonoBehaviour {
 			iTween.ShakeRotation (GameObject.Find ("machine"), iTween.Hash ("amount", new Vector3 (5, 5, 5), "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",2));
 
 			yield return new WaitForSeconds (2f);
-			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
+			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (5)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("y", 6.2f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",3));
 
@@ -141,7 +139,7 @@ public class scene_7 : MonoBehaviour {
 			iTween.ShakeRotation (GameObject.Find ("machine"), iTween.Hash ("amount", new Vector3 (5, 5, 5), "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",2));
 
 			yield return new WaitForSeconds (2f);
-			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
+			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (6)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("y", 6.2f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",3));
 
@@ -154,7 +152,7 @@ public class scene_7 : MonoBehaviour {
 			iTween.ShakeRotation (GameObject.Find ("machine"), iTween.Hash ("amount", new Vector3 (5, 5, 5), "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",2));
 
 			yield return new WaitForSeconds (2f);
-			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (0)").GetComponent<SpriteRenderer> ().sprite;
+			GameObject.Find ("sprite").GetComponent<SpriteRenderer> ().sprite = GameObject.Find ("texture1 (7)").GetComponent<SpriteRenderer> ().sprite;
 			GameObject.Find ("strain (1)").GetComponent<AudioSource> ().Play ();
 			iTween.MoveTo (GameObject.Find ("machine"), iTween.Hash ("y", 6.2f, "easetype", iTween.EaseType.easeInOutBounce, "time", 1,"islocal", true,"delay",3));
 
@@ -180,8 +178,6 @@ public class scene_7 : MonoBehaviour {
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
-			// Only the first pearl plays the fairy-dust particles here; branches 10 to 14 go
-			// straight to the wait.
 			GameObject.Find ("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem> ().Play ();
 			// This 3 s pause lets the sound and particles play before the scene is swapped.
 			yield return new WaitForSeconds (3f);
@@ -206,6 +202,7 @@ public class scene_7 : MonoBehaviour {
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem> ().Play ();
 			yield return new WaitForSeconds (3f);
 
 
@@ -226,6 +223,7 @@ public class scene_7 : MonoBehaviour {
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem> ().Play ();
 			yield return new WaitForSeconds (3f);
 
 
@@ -246,6 +244,7 @@ public class scene_7 : MonoBehaviour {
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem> ().Play ();
 			yield return new WaitForSeconds (3f);
 
 
@@ -266,6 +265,7 @@ public class scene_7 : MonoBehaviour {
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem> ().Play ();
 			yield return new WaitForSeconds (3f);
 
 
@@ -286,6 +286,7 @@ public class scene_7 : MonoBehaviour {
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
+			GameObject.Find ("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem> ().Play ();
 			yield return new WaitForSeconds (3f);
 
 
