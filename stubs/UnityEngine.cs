@@ -249,7 +249,7 @@ namespace UnityEngine
 			for (int frame = 0; frame < Math.Round (seconds / step); frame++) {
 				Time.deltaTime = step;
 				Time.now += step;
-				foreach (MonoBehaviour script in GameObject.all.Where (found => found.activeInHierarchy).SelectMany (found => found.components).OfType<MonoBehaviour> ().ToList ())
+				foreach (MonoBehaviour script in GameObject.all.SelectMany (found => found.components).OfType<MonoBehaviour> ().ToList ())
 					if (!script.destroyed && script.enabled && script.gameObject.activeInHierarchy)
 						script.Frame ();
 				MonoBehaviour.RunDue ();

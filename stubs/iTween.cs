@@ -106,7 +106,7 @@ public class iTween : MonoBehaviour
 		Vector3 given = args [whole] is Vector3 vector ? vector : new Vector3 (Number ("x", float.NaN), Number ("y", float.NaN), Number ("z", float.NaN));
 		for (int axis = 0; axis < 3; axis++)
 			if (!float.IsNaN (given [axis]))
-				end [axis] = kind == Kind.Shake ? given [axis] : kind == Kind.RotateBy ? start [axis] + given [axis] : given [axis];
+				end [axis] = kind == Kind.RotateBy ? start [axis] + given [axis] : given [axis];
 		duration = args.ContainsKey ("speed") && kind != Kind.Shake ? (end - start).magnitude / Number ("speed", 1) : Number ("time", 1);
 	}
 
