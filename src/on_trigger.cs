@@ -92,8 +92,8 @@ public class on_trigger : MonoBehaviour
                 GameObject.Find ("down_btn").SetActive (false);
                 // When the crane's move finishes, iTween calls btn_in by name on this object, so
                 // renaming that method silences the callback.
-                iTween.MoveTo (GameObject.Find ("crane"), iTween.Hash ("position", new Vector3 (-2.84f, 0.89f, 0f), "easetype", iTween.EaseType.linear, "isllocal", true, "onComplete", "btn_in", "onCompleteTarget", gameObject));
-                iTween.MoveTo (GameObject.Find ("truck"), iTween.Hash ("x", 5, "easetype", iTween.EaseType.linear, "isllocal", true, "time", 3));
+                iTween.MoveTo (GameObject.Find ("crane"), iTween.Hash ("position", new Vector3 (-2.84f, 0.89f, 0f), "easetype", iTween.EaseType.linear, "islocal", true, "onComplete", "btn_in", "onCompleteTarget", gameObject));
+                iTween.MoveTo (GameObject.Find ("truck"), iTween.Hash ("x", 5, "easetype", iTween.EaseType.linear, "islocal", true, "time", 3));
                 iTween.RotateBy (GameObject.Find ("tyre_1"), iTween.Hash ("z", 360));
                 iTween.RotateBy (GameObject.Find ("tyre_2"), iTween.Hash ("z", 360));
                             

@@ -41,7 +41,7 @@ public class scene_6 : MonoBehaviour
            {
               // "f0" rounds rather than truncates, so 9.6 remaining seconds shows ":10".
               timer.text=":"+ seconds.ToString("f0");
-              GameObject.Find("Image").GetComponent<Image>().fillAmount+=0.01f; 
+              GameObject.Find("Image").GetComponent<Image>().fillAmount+=Time.deltaTime/10; 
            }
 
            else

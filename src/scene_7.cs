@@ -29,19 +29,19 @@ public class scene_7 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// UI buttons pass num, 1 to 14. Every call starts another coroutine and nothing stops an
-	/// earlier one, so quick repeated taps run several timelines over the same objects.
+	/// UI buttons pass num, 1 to 14. Each call stops the timeline that an earlier call started, so
+	/// quick repeated taps go on with the last choice alone.
 	/// </summary>
 	public void select_texture(int num)
 	{
 		GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
 		GameManager.Instance.texture_selected = num;
+		StopAllCoroutines ();
 		StartCoroutine (hello ());
 	}
 	/// <summary>
 	/// Values 1 to 8 run the texture timeline and 9 to 14 the pearl timeline. Any other value runs
-	/// neither and only waits out the final second. Because the selection is re-read from
-	/// GameManager after each wait, a new tap during a run can change what later steps see.
+	/// neither and only waits out the final second.
 	/// </summary>
 	IEnumerator hello() {
 

@@ -198,6 +198,11 @@ namespace UnityEngine
 			Resume (added);
 		}
 
+		public void StopAllCoroutines ()
+		{
+			routines.RemoveAll (routine => routine.owner == this);
+		}
+
 		static void Resume (Routine routine)
 		{
 			if (routine.owner.destroyed || !routine.body.MoveNext ())

@@ -51,6 +51,10 @@ public class Scene1Tests
 	public void Crane_loads_five_piles_then_sends_the_truck_and_brings_the_next_button ()
 	{
 		Crane ();
+		Transform factory = new GameObject ("factory").transform;
+		factory.position = new Vector3 (1, 1, 0);
+		Spot ("crane").parent = factory;
+		Spot ("truck").parent = factory;
 		GameObject hand = GameObject.Find ("hand_2");
 		Get<BoxCollider> ("front").enabled = false;
 		hand.SendMessage ("OnTriggerEnter", Get<BoxCollider> ("mud_1"));
@@ -72,7 +76,8 @@ public class Scene1Tests
 		Assert.Null (GameObject.Find ("left_btn"));
 		Assert.Null (GameObject.Find ("down_btn"));
 		Run (3);
-		Near (-2.84f, Spot ("crane").position.x);
+		Near (-2.84f, Spot ("crane").localPosition.x);
+		Near (0.89f, Spot ("crane").localPosition.y);
 		Near (5, Spot ("truck").localPosition.x);
 		Near (4, Spot ("nxt_btn").position.x);
 	}
