@@ -13,7 +13,7 @@ public class GameManager {
 	public int thing_count;
 	public int texture_selected;
 	public bool item_1_selected;
-	public bool item_2_sleected;
+	public bool item_2_selected;
 	public bool item_3_selected;
 	public bool item_4_selected;
 	public Vector3 is_old_position;

@@ -34,7 +34,7 @@ public class scene_5 : MonoBehaviour {
 			// All four flags are written on each choice so that exactly one stays true, even if an
 			// earlier choice set another.
 			GameManager.Instance.item_1_selected = true;
-			GameManager.Instance.item_2_sleected = false;
+			GameManager.Instance.item_2_selected = false;
 			GameManager.Instance.item_3_selected = false;
 			GameManager.Instance.item_4_selected = false;
 			GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();
@@ -47,7 +47,7 @@ public class scene_5 : MonoBehaviour {
 		{
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
 			GameManager.Instance.item_1_selected = false;
-			GameManager.Instance.item_2_sleected = true;
+			GameManager.Instance.item_2_selected = true;
 			GameManager.Instance.item_3_selected = false;
 			GameManager.Instance.item_4_selected = false;
 			GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();
@@ -60,7 +60,7 @@ public class scene_5 : MonoBehaviour {
 		{
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
 			GameManager.Instance.item_1_selected = false;
-			GameManager.Instance.item_2_sleected = false;
+			GameManager.Instance.item_2_selected = false;
 			GameManager.Instance.item_3_selected = true;
 			GameManager.Instance.item_4_selected = false;
 			GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();
@@ -71,7 +71,7 @@ public class scene_5 : MonoBehaviour {
 		{
 			GameObject.Find ("click - button (1)").GetComponent<AudioSource> ().Play ();
 			GameManager.Instance.item_1_selected = false;
-			GameManager.Instance.item_2_sleected = false;
+			GameManager.Instance.item_2_selected = false;
 			GameManager.Instance.item_3_selected = false;
 			GameManager.Instance.item_4_selected = true;
 			GameObject.Find("Spiral_02.1.2 Fairydust").GetComponent<ParticleSystem>().Play();

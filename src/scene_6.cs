@@ -171,7 +171,7 @@ public class scene_6 : MonoBehaviour
         {
             SceneManager.LoadScene("scene_7");
         }
-        else if (GameManager.Instance.item_2_sleected)
+        else if (GameManager.Instance.item_2_selected)
         {
              SceneManager.LoadScene("scene_8");
         }

@@ -22,7 +22,7 @@ public class Scene5Tests
 		GameManager.Instance.item_1_selected = true;
 		Choice ("Button_3").select_shape ();
 		Assert.True (GameManager.Instance.item_3_selected);
-		Assert.False (GameManager.Instance.item_1_selected || GameManager.Instance.item_2_sleected || GameManager.Instance.item_4_selected);
+		Assert.False (GameManager.Instance.item_1_selected || GameManager.Instance.item_2_selected || GameManager.Instance.item_4_selected);
 		Assert.True (Sparkle ());
 		Run (3);
 		Scene ("scene_13");
@@ -33,10 +33,10 @@ public class Scene5Tests
 	[Fact]
 	public void A_selected_name_that_no_branch_takes_does_nothing ()
 	{
-		GameManager.Instance.item_2_sleected = true;
+		GameManager.Instance.item_2_selected = true;
 		Choice ("Button_5").select_shape ();
 		Run (3.1f);
-		Assert.True (GameManager.Instance.item_2_sleected);
+		Assert.True (GameManager.Instance.item_2_selected);
 		Assert.False (Sparkle ());
 		Scene ("scene_5");
 	}

@@ -120,7 +120,7 @@ public class Scene6Tests
 		Run (1);
 		Near (4, Spot ("Button (1)").position.x);
 		GameManager.Instance.item_1_selected = false;
-		GameManager.Instance.item_2_sleected = true;
+		GameManager.Instance.item_2_selected = true;
 		scene.scene_change ();
 		Run (3);
 		Scene ("scene_8");
@@ -130,7 +130,7 @@ public class Scene6Tests
 	public void No_item_chosen_loads_no_scene ()
 	{
 		scene_6 scene = Shaping ();
-		GameManager.Instance.item_1_selected = GameManager.Instance.item_2_sleected = false;
+		GameManager.Instance.item_1_selected = GameManager.Instance.item_2_selected = false;
 		GameManager.Instance.item_3_selected = GameManager.Instance.item_4_selected = false;
 		scene.hello1 ();
 		Scene ("scene_6");
