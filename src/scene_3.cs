@@ -8,7 +8,7 @@ public class scene_3 : MonoBehaviour
     /// <summary>
     /// False until the valve is first opened; the second press takes the closing branch.
     /// </summary>
-    bool x;
+    bool valve_open;
 
 	// Use this for initialization
 	IEnumerator Start ()
@@ -27,10 +27,10 @@ public class scene_3 : MonoBehaviour
 	}
 	public void valve_pressed()
 	{
-        if (!x)
+        if (!valve_open)
         {
             GameObject.Find("rub (1)").GetComponent<AudioSource>().Play();
-            x = true;
+            valve_open = true;
             // The valve is disabled while the mud rises and re-enabled in stop_particle, so it
             // cannot be closed midway.
             GameObject.Find("valve").GetComponent<Button>().enabled = false;

@@ -5,10 +5,10 @@ using UnityEngine.UI;
 public class scene_4 : MonoBehaviour {
 
     /// <summary>
-    /// x marks the red valve as opened; y makes stop_anim act only once even though both buttons
-    /// schedule it.
+    /// red_valve_open marks the red valve as opened; rods_stopped makes stop_anim act only once
+    /// even though both buttons schedule it.
     /// </summary>
-    bool x,y;
+    bool red_valve_open,rods_stopped;
 
 	// Use this for initialization
 	void Start () {
@@ -22,11 +22,11 @@ public class scene_4 : MonoBehaviour {
 	}
 	public void red_valve_pressed()
 	{
-        if (!x)
+        if (!red_valve_open)
         {
             GameObject.Find("click - button (1)").GetComponent<AudioSource>().Play();
             GameObject.Find("water tap (1)").GetComponent<AudioSource>().Play();
-            x = true;
+            red_valve_open = true;
             // The valve handle is disabled until stop_particle, after the mud has risen for 8
             // seconds after a 2 second delay.
             iTween.RotateTo(GameObject.Find("Button"), iTween.Hash("z", 180, "time", 2));
@@ -73,7 +73,7 @@ public class scene_4 : MonoBehaviour {
         GameObject.Find("on_btn_1").GetComponent<Button>().enabled = false;
         GameObject.Find("on_btn_1").GetComponent<Image>().color = new Color(0.31f, 0.31f, 0.31f, 1);
         // Each button schedules stop_anim, after 10 or 8 seconds; whichever fires first stops both
-        // rods and the other does nothing because of y.
+        // rods and the other does nothing because of rods_stopped.
         Invoke("stop_anim", 10);
     }
 	public void btn_2_pressed()
@@ -90,11 +90,11 @@ public class scene_4 : MonoBehaviour {
 	{
         // Stopping both rods on the first call means pressing only one button is enough to move
         // on.
-        if (!y)
+        if (!rods_stopped)
         {
             GameObject.Find("mud falling into the truck (1)").GetComponent<AudioSource>().Stop();
             GameObject.Find("Particle System_1").GetComponent<ParticleSystem>().Stop();
-            y = true;
+            rods_stopped = true;
             GameObject.Find("rod_1").GetComponent<Animator>().enabled = false;
             GameObject.Find("rod_2").GetComponent<Animator>().enabled = false;
             iTween.MoveTo(GameObject.Find("rod_1"), iTween.Hash("y", 6.7f, "easetype", iTween.EaseType.linear, "time", 3));

@@ -9,9 +9,8 @@ public class scene_6 : MonoBehaviour
     /// Shared by both valve handlers: whichever valve is pressed second sees it set and unlocks
     /// tool_1.
     /// </summary>
-    bool x;
-    bool y;
-    bool second_bool;
+    bool one_valve_pressed;
+    bool oven_on;
     public Text timer;
     public float seconds=10;
 
@@ -34,7 +33,7 @@ public class scene_6 : MonoBehaviour
     void Update()
     {
          // The countdown runs only after oven_on_pressed sets this flag.
-         if(second_bool==true)
+         if(oven_on==true)
        {
            seconds-=Time.deltaTime;
            if(seconds>0)
@@ -76,11 +75,11 @@ public class scene_6 : MonoBehaviour
         GameObject.Find("hand-3").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("water_btn").GetComponent<Button>().enabled = false;
         GameObject.Find("Particle System").GetComponent<ParticleSystem>().Play();
-        // If the mud valve was pressed first, y is true and the mixing tool is enabled now.
-        // Otherwise y records that this valve went first.
-        if(y)
+        // If the mud valve was pressed first, one_valve_pressed is true and the mixing tool is
+        // enabled now. Otherwise one_valve_pressed records that this valve went first.
+        if(one_valve_pressed)
         {
-            y=false;
+            one_valve_pressed=false;
             GameObject.Find ("tool_1").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find ("shape_3_anim").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find ("tool_1").GetComponent<Animator> ().enabled = true; 
@@ -88,7 +87,7 @@ public class scene_6 : MonoBehaviour
         }
         else
         {
-            y=true;
+            one_valve_pressed=true;
         }
     }
     public void mud_valve_pressed()
@@ -98,13 +97,13 @@ public class scene_6 : MonoBehaviour
         GameObject.Find("mud_btn").GetComponent<Button>().enabled = false;
         GameObject.Find("Particle System (1)").GetComponent<ParticleSystem>().Play();
         // This mirrors water_valve_pressed, so the tool is enabled whichever valve comes first.
-        if(y==false)
+        if(one_valve_pressed==false)
         {
-            y=true;
+            one_valve_pressed=true;
         }
         else
         {
-            y=false;
+            one_valve_pressed=false;
             GameObject.Find ("tool_1").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find ("shape_3_anim").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find ("tool_1").GetComponent<Animator> ().enabled = true; 
@@ -134,7 +133,7 @@ public class scene_6 : MonoBehaviour
     }
     public void oven_on_pressed()
     {
-         second_bool=true;
+         oven_on=true;
          GameObject.Find("click - button (1)").GetComponent<AudioSource>().Play();
         GameObject.Find("Directional light").GetComponent<Light>().enabled = true;
         GameObject.Find("oven (1)").GetComponent<AudioSource>().Play();
