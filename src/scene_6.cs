@@ -26,7 +26,7 @@ public class scene_6 : MonoBehaviour
                  "easetype", iTween.EaseType.linear,
                    "looptype", iTween.LoopType.pingPong
                   ));
-        StartCoroutine(hello());
+        StartCoroutine(flip_shape_1());
         // The audio clip starts 3 seconds after scene start.
         GameObject.Find("8 shaping (1)").GetComponent<AudioSource>().PlayDelayed(3);
     }
@@ -57,13 +57,13 @@ public class scene_6 : MonoBehaviour
         /// Flips the sprite every 0.5 s, then starts a fresh copy of itself, so it loops for the
         /// life of the scene.
         /// </summary>
-        IEnumerator hello()
+        IEnumerator flip_shape_1()
     {
         yield return new WaitForSeconds(0.5f);
          GameObject.Find("shape_1_anim").GetComponent<SpriteRenderer>().flipX = true;
          yield return new WaitForSeconds(0.5f);
         GameObject.Find("shape_1_anim").GetComponent<SpriteRenderer>().flipX = false;
-         StartCoroutine(hello());
+         StartCoroutine(flip_shape_1());
     }
     /// <summary>
     /// Each valve button disables itself after one press, so the toggle below sees each valve
