@@ -4,14 +4,6 @@ using System.Collections;
 public class on_trigger : MonoBehaviour
 {
 
-    #region Public Functions
-
-    public on_trigger ()
-    {
-    }
-
-    #endregion
-
     // Use this for initialization
     void Start ()
     {
@@ -135,7 +127,7 @@ public class on_trigger : MonoBehaviour
             GameObject.Find ("Particle System (2)").GetComponent<ParticleSystem> ().Play ();
             // Each time the tool enters shape_1, shape_2 gains 0.1 alpha and shape_1 loses 0.05.
             GameObject.Find ("shape_2_anim").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("shape_2_anim").GetComponent<SpriteRenderer> ().color.a + 0.1f);
-            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.05f);;
+            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.05f);
             // Each entry also widens shape_2 by 0.05 and narrows its height by 0.005. For example,
             // a width starting at 0.5 reaches 1 after 10 entries.
             GameObject.Find ("shape_2_anim").transform.localScale = new Vector3 (GameObject.Find ("shape_2_anim").transform.localScale.x + 0.05f, GameObject.Find ("shape_2_anim").transform.localScale.y - 0.005f, 1f);
@@ -153,7 +145,7 @@ public class on_trigger : MonoBehaviour
             GameObject.Find ("rub").GetComponent<AudioSource> ().Play ();
             GameObject.Find ("Particle System (2)").GetComponent<ParticleSystem> ().Play ();
             GameObject.Find ("shape_3_anim").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("shape_3_anim").GetComponent<SpriteRenderer> ().color.a + 0.1f);
-            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);;
+            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);
             // 0.98 is used instead of 1 because repeatedly adding float steps may fall just short
             // of 1. For example, ten steps of 0.1 from 0 end near 1.0 but not always at exactly
             // 1.0.
@@ -178,7 +170,7 @@ public class on_trigger : MonoBehaviour
             GameObject.Find ("rub").GetComponent<AudioSource> ().Play ();
             GameObject.Find ("Particle System (2)").GetComponent<ParticleSystem> ().Play ();
             GameObject.Find ("shape_4_anim").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("shape_4_anim").GetComponent<SpriteRenderer> ().color.a + 0.15f);
-            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);;
+            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);
             // With a 0.15 step, a shape starting at alpha 0 passes 0.98 on the seventh entry,
             // where 7 × 0.15 = 1.05.
             if (GameObject.Find ("shape_4_anim").GetComponent<SpriteRenderer> ().color.a >= 0.98f) {
@@ -191,7 +183,7 @@ public class on_trigger : MonoBehaviour
             GameObject.Find ("rub").GetComponent<AudioSource> ().Play ();
             GameObject.Find ("Particle System (2)").GetComponent<ParticleSystem> ().Play ();
             GameObject.Find ("shape_5_anim").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("shape_5_anim").GetComponent<SpriteRenderer> ().color.a + 0.15f);
-            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);;
+            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);
             if (GameObject.Find ("shape_5_anim").GetComponent<SpriteRenderer> ().color.a >= 0.98f) {
                 GameObject.Find ("shape_5_anim").transform.localScale = new Vector3 (1f, 1f, 1f);
                 GameObject.Find ("shape_5_anim").GetComponent<BoxCollider> ().enabled = true;
@@ -202,7 +194,7 @@ public class on_trigger : MonoBehaviour
             GameObject.Find ("rub").GetComponent<AudioSource> ().Play ();
             GameObject.Find ("Particle System (2)").GetComponent<ParticleSystem> ().Play ();
             GameObject.Find ("shape_6_anim").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("shape_6_anim").GetComponent<SpriteRenderer> ().color.a + 0.15f);
-            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);;
+            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);
             if (GameObject.Find ("shape_6_anim").GetComponent<SpriteRenderer> ().color.a >= 0.98f) {
                 GameObject.Find ("shape_6_anim").transform.localScale = new Vector3 (1f, 1f, 1f);
                 GameObject.Find ("shape_6_anim").GetComponent<BoxCollider> ().enabled = true;
@@ -213,7 +205,7 @@ public class on_trigger : MonoBehaviour
             GameObject.Find ("rub").GetComponent<AudioSource> ().Play ();
             GameObject.Find ("Particle System (2)").GetComponent<ParticleSystem> ().Play ();
             GameObject.Find ("shape_7_anim").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("shape_7_anim").GetComponent<SpriteRenderer> ().color.a + 0.15f);
-            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);;
+            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);
             // Only in scene_13 does this step also fade in the nosal sprite by the same 0.15.
             if (Application.loadedLevelName == "scene_13") {
                 GameObject.Find ("nosal").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("nosal").GetComponent<SpriteRenderer> ().color.a + 0.15f);
@@ -228,7 +220,7 @@ public class on_trigger : MonoBehaviour
             GameObject.Find ("rub").GetComponent<AudioSource> ().Play ();
             GameObject.Find ("Particle System (2)").GetComponent<ParticleSystem> ().Play ();
             GameObject.Find ("shape_8_anim").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, GameObject.Find ("shape_8_anim").GetComponent<SpriteRenderer> ().color.a + 0.15f);
-            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);;
+            col.gameObject.GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, col.gameObject.GetComponent<SpriteRenderer> ().color.a - 0.1f);
             // Extra parts fade in alongside the last shape, but only in the named scenes. Those
             // objects must exist there or Find returns nothing.
             if (Application.loadedLevelName == "scene_12") {
